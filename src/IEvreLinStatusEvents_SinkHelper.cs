@@ -70,7 +70,6 @@ namespace evrelin
     /// connection point interface as .NET events.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType((short)16)]
     public delegate void IEvreLinStatusEvents_CloseEventHandler([In] int Session);
 
     /// <summary>
@@ -78,7 +77,6 @@ namespace evrelin
     /// connection point interface as .NET events.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType((short)16)]
     public delegate void IEvreLinStatusEvents_MediaStatusChangeEventHandler([In] int Session, [In] MEDIASTATUSPROPERTYTAG[] Tags, [In] object[] Properties);
 
 }

@@ -34,5 +34,9 @@ namespace evrelin
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(3)]
         public virtual extern void GetStatusVars([In, Out] object[] StatusVarNames, [In, Out] object[] StatusVarValues);
+
+        public virtual extern event evrelin.IEvreLinStatusEvents_MediaStatusChangeEventHandler MediaStatusChange;
+
+        public virtual extern event evrelin.IEvreLinStatusEvents_CloseEventHandler Close;
     }
 }
