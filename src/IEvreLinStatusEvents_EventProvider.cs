@@ -102,7 +102,7 @@ namespace evrelin
             {
                 // The count is read once. This holds only because the loop breaks right after
                 // RemoveAt.
-                int iConnections = m_aEventSinkHelpers.Count;
+                int iConnections = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iConnections; i++)
                 {
                     evrelin.IEvreLinStatusEvents_SinkHelper helper = (evrelin.IEvreLinStatusEvents_SinkHelper)m_aEventSinkHelpers[i];
@@ -162,7 +162,7 @@ namespace evrelin
             // Mirrors remove_Close. Only helpers holding a MediaStatusChange delegate can match.
             lock (this)
             {
-                int iConnections = m_aEventSinkHelpers.Count;
+                int iConnections = m_aEventSinkHelpers == null ? 0 : m_aEventSinkHelpers.Count;
                 for (int i = 0; i < iConnections; i++)
                 {
                     evrelin.IEvreLinStatusEvents_SinkHelper helper = (evrelin.IEvreLinStatusEvents_SinkHelper)m_aEventSinkHelpers[i];

@@ -65,7 +65,9 @@ namespace evrelin
         [Fact]
         public void RemovingLastHandlerDisconnectsAndLaterAddConnectsAgain()
         {
+            source.MediaStatusChange -= OnChange;
             source.Close += OnClose;
+            source.Close -= OnClose;
             source.Close -= OnClose;
             Assert.Empty(receiver.Sinks);
 
