@@ -45,14 +45,13 @@ namespace evrelin
         {
             UCOMIConnectionPoint pCP = null;
             // Id of the outgoing interface whose connection point is looked up below.
-            Guid MyGUID = new Guid(new byte[] {
-209,47,124,45,176,181,198,68,156,162,72,90,209,175,254,115});
+            Guid iid = typeof(evrelin.IEvreLinStatusEvents).GUID;
 
             // FindConnectionPoint fails if the container has no connection point for this id, and
             // then nothing is assigned.
-            m_ConnectionPointContainer.FindConnectionPoint(ref MyGUID, out pCP);
+            m_ConnectionPointContainer.FindConnectionPoint(ref iid, out pCP);
 
-            m_ConnectionPoint = (UCOMIConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             // The list is created anew each time because removing the last handler sets it to
             // null.
             m_aEventSinkHelpers = new ArrayList();
