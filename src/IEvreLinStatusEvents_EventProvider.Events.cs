@@ -19,7 +19,7 @@ namespace evrelin
         /// <summary>
         /// Unadvises every helper still advised and releases the connection point.
         /// </summary>
-        private void Finalize()
+        private void Disconnect()
         {
             lock (this)
             {

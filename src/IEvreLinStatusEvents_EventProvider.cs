@@ -184,7 +184,7 @@ namespace evrelin
         #endregion
         public void Dispose()
         {
-            Finalize();
+            Disconnect();
             GC.SuppressFinalize(this);
         }
 
